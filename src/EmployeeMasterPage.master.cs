@@ -20,8 +20,7 @@ public partial class Employee_EmployeeMasterPage : System.Web.UI.MasterPage
             // text.
             if (Session["Emp"] != null)
             {
-                // Rows[0] assumes the lookup returns at least one row; an empty result throws
-                // here.
+                if (PS.GetEMPDetails(Session["Emp"].ToString()).Rows.Count > 0)
                 Label1.Text = "Hello " +PS.GetEMPDetails(Session["Emp"].ToString()).Rows[0]["Fname"].ToString() + " "+ PS.GetEMPDetails(Session["Emp"].ToString()).Rows[0]["Lname"].ToString();
             }
         }

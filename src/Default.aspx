@@ -1,0 +1,1 @@
+<%@ Page MasterPageFile="~/EmployeeMasterPage.master" %>

@@ -1,0 +1,1 @@
+<% Session.Abandon(); %>You are logged out.
