@@ -21,7 +21,7 @@ public partial class Employee_EmployeeMasterPage : System.Web.UI.MasterPage
             if (Session["Emp"] != null)
             {
                 if (PS.GetEMPDetails(Session["Emp"].ToString()).Rows.Count > 0)
-                Label1.Text = "Hello " +PS.GetEMPDetails(Session["Emp"].ToString()).Rows[0]["Fname"].ToString() + " "+ PS.GetEMPDetails(Session["Emp"].ToString()).Rows[0]["Lname"].ToString();
+                    Label1.Text = "Hello " +PS.GetEMPDetails(Session["Emp"].ToString()).Rows[0]["Fname"].ToString() + " "+ PS.GetEMPDetails(Session["Emp"].ToString()).Rows[0]["Lname"].ToString();
             }
         }
     }
